@@ -1,0 +1,12 @@
+using Zalvotia.Ics.Fire.Clients;
+using Microsoft.AspNetCore.Authorization;
+
+namespace Zalvotia.Ics.Fire.Web.Pages.Fire.Clients.FireClientNode;
+
+[Authorize]
+public class IndexModel : FireClientNodePageModel
+{
+    public IndexModel(IFireClientAppService clientAppServer) : base(clientAppServer)
+    {
+    }
+}
