@@ -1,0 +1,7 @@
+#nullable disable
+namespace Zalvotia.Ics.Fire.Clients.Dtos;
+
+public class FireClientDto : CreateUpdateFireClientDto
+{
+    public Guid Id { get; set; }
+}

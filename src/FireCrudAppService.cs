@@ -1,0 +1,40 @@
+using AutoMapper;
+using Zalvotia.Ics.Fire.EntityFrameworkCore;
+
+namespace Zalvotia.Ics.Fire;
+
+/// <summary>
+/// Reads, creates and updates one kind of entity of the Fire database through its DTOs.
+/// </summary>
+public abstract class FireCrudAppService<TEntity, TEntityDto, TCreateUpdateDto> where TEntity : class
+{
+    protected readonly FireDbContext DbContext;
+    protected readonly IMapper Mapper;
+
+    protected FireCrudAppService(FireDbContext dbContext, IMapper mapper)
+    {
+        DbContext = dbContext;
+        Mapper = mapper;
+    }
+
+    public virtual async Task<TEntityDto> GetAsync(Guid id)
+    {
+        return Mapper.Map<TEntityDto>(await DbContext.FindAsync<TEntity>(id));
+    }
+
+    public virtual async Task<TEntityDto> CreateAsync(TCreateUpdateDto input)
+    {
+        var entity = Mapper.Map<TEntity>(input);
+        DbContext.Add(entity);
+        await DbContext.SaveChangesAsync();
+        return Mapper.Map<TEntityDto>(entity);
+    }
+
+    public virtual async Task<TEntityDto> UpdateAsync(Guid id, TCreateUpdateDto input)
+    {
+        var entity = await DbContext.FindAsync<TEntity>(id);
+        Mapper.Map(input, entity);
+        await DbContext.SaveChangesAsync();
+        return Mapper.Map<TEntityDto>(entity);
+    }
+}

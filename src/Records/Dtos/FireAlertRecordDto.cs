@@ -1,0 +1,10 @@
+#nullable disable
+namespace Zalvotia.Ics.Fire.Records.Dtos;
+
+public class FireAlertRecordDto : FireRecordDto
+{
+    public bool IsClosed { get; set; }
+    public string ProblemReason { get; set; }
+    public string TreatmentMethod { get; set; }
+    public string ProcessingResults { get; set; }
+}

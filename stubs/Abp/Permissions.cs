@@ -1,0 +1,13 @@
+// Stand-in for the framework's permission check: a permission is granted when the signed-in user
+// holds it as a claim (see SignInHandler).
+using System.Security.Claims;
+
+namespace Volo.Abp.Authorization.Permissions;
+
+public static class PermissionChecker
+{
+    public const string ClaimType = "Permission";
+
+    public static Task<bool> IsGrantedAsync(this ClaimsPrincipal user, string name) =>
+        Task.FromResult(user.HasClaim(ClaimType, name));
+}
