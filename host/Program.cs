@@ -1,5 +1,4 @@
-// The host example: loads the Fire module as its start module, signs in through the stand-in and
-// serves the module's pages.
+// The host example: starts the Fire module, signs in through the stand-in and serves its pages.
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Options;
@@ -10,8 +9,8 @@ using Zalvotia.Ics.Fire.EntityFrameworkCore;
 using Zalvotia.Ics.Fire.Web;
 
 var builder = WebApplication.CreateBuilder(args);
-builder.Services.AddAuthentication(SignInHandler.Scheme)
-    .AddScheme<AuthenticationSchemeOptions, SignInHandler>(SignInHandler.Scheme, null);
+builder.Services.AddAuthentication(SignInHandler.SchemeName)
+    .AddScheme<AuthenticationSchemeOptions, SignInHandler>(SignInHandler.SchemeName, null);
 await builder.Services.AddApplicationAsync<FireWebModule>();
 
 var app = builder.Build();
@@ -21,12 +20,7 @@ using (var scope = app.Services.CreateScope())
     scope.ServiceProvider.GetRequiredService<FireDbContext>().Database.EnsureCreated();
 }
 var fileSets = app.Services.GetRequiredService<IOptions<AbpVirtualFileSystemOptions>>().Value.FileSets;
-app.UseStaticFiles(new StaticFileOptions
-{
-    FileProvider = new CompositeFileProvider(fileSets.Prepend(app.Environment.WebRootFileProvider))
-});
-app.UseAuthentication();
-app.UseAuthorization();
+app.UseStaticFiles(new StaticFileOptions { FileProvider = new CompositeFileProvider(fileSets) });
 app.MapRazorPages();
 app.Run();
 

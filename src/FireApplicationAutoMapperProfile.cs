@@ -6,9 +6,6 @@ using Zalvotia.Ics.Fire.Records.Dtos;
 
 namespace Zalvotia.Ics.Fire;
 
-/// <summary>
-/// Maps the entities to their DTOs, and the input DTOs onto the entities by the DTOs' members.
-/// </summary>
 public class FireApplicationAutoMapperProfile : Profile
 {
     public FireApplicationAutoMapperProfile()

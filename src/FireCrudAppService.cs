@@ -1,4 +1,5 @@
 using AutoMapper;
+using Microsoft.EntityFrameworkCore;
 using Zalvotia.Ics.Fire.EntityFrameworkCore;
 
 namespace Zalvotia.Ics.Fire;
@@ -19,7 +20,8 @@ public abstract class FireCrudAppService<TEntity, TEntityDto, TCreateUpdateDto> 
 
     public virtual async Task<TEntityDto> GetAsync(Guid id)
     {
-        return Mapper.Map<TEntityDto>(await DbContext.FindAsync<TEntity>(id));
+        var entity = DbContext.Set<TEntity>().Where(e => EF.Property<Guid>(e, "Id") == id);
+        return await Mapper.ProjectTo<TEntityDto>(entity).SingleAsync();
     }
 
     public virtual async Task<TEntityDto> CreateAsync(TCreateUpdateDto input)

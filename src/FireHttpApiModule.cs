@@ -7,8 +7,7 @@ using Zalvotia.Ics.Fire.EntityFrameworkCore;
 namespace Zalvotia.Ics.Fire;
 
 /// <summary>
-/// Brings in the Fire data and app services: the DbContext on the "Fire" connection string; the
-/// app services are registered by convention.
+/// Brings in the Fire data; the app services are registered by convention.
 /// </summary>
 public class FireHttpApiModule : AbpModule
 {

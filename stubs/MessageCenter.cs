@@ -1,5 +1,4 @@
-// Stand-in for the suite's message centre: the property is picked from the message groups of
-// MessageCenter:Groups (id to name), by Pages/Shared/EditorTemplates/MessageGroup.cshtml.
+// Stand-in for the suite's message centre: a picker of MessageCenter:Groups (EditorTemplates/MessageGroup).
 using System.ComponentModel.DataAnnotations;
 
 namespace Zalvotia.Ics.MessageCenter.Web.EasySelectors;

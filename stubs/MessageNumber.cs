@@ -1,5 +1,4 @@
-// Stand-in for the suite's message-number module: the items named in MessageNumber:Items (name to
-// order) are handed to every contributor, and the layout shows them in order.
+// Stand-in for the suite's message-number module; the layout shows the items of MessageNumber:Items.
 using Volo.Abp.Modularity;
 
 namespace Zalvotia.Ics.MessageNumber.Web;
@@ -20,12 +19,7 @@ public class MessageNumberItem
 
 public class MessageNumberContext
 {
-    public MessageNumberContext(Dictionary<string, int>? items)
-    {
-        Items = (items ?? new()).Select(i => new MessageNumberItem { Name = i.Key, Order = i.Value }).ToList();
-    }
-
-    public List<MessageNumberItem> Items { get; }
+    public List<MessageNumberItem> Items { get; set; } = new();
 
     public MessageNumberItem? FindItem(string name) => Items.Find(i => i.Name == name);
 }

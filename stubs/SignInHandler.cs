@@ -1,5 +1,4 @@
-// Stand-in for the suite's sign-in: signs in the user named in SignIn:UserName with the
-// comma-separated permissions of SignIn:Permissions; no name, no user.
+// Stand-in for the suite's sign-in: the user of SignIn:UserName with the SignIn:Permissions.
 using System.Security.Claims;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Authentication;
@@ -10,30 +9,23 @@ using Volo.Abp.Authorization.Permissions;
 
 namespace Stubs;
 
-public class SignInHandler : AuthenticationHandler<AuthenticationSchemeOptions>
+public class SignInHandler(IOptionsMonitor<AuthenticationSchemeOptions> options, ILoggerFactory logger,
+    UrlEncoder encoder, IConfiguration configuration) : AuthenticationHandler<AuthenticationSchemeOptions>(options, logger, encoder)
 {
-    public const string Scheme = "SignIn";
-
-    private readonly IConfiguration _configuration;
-
-    public SignInHandler(IOptionsMonitor<AuthenticationSchemeOptions> options, ILoggerFactory logger,
-        UrlEncoder encoder, IConfiguration configuration) : base(options, logger, encoder)
-    {
-        _configuration = configuration;
-    }
+    public const string SchemeName = "SignIn";
 
     protected override Task<AuthenticateResult> HandleAuthenticateAsync()
     {
-        var name = _configuration["SignIn:UserName"];
+        var name = configuration["SignIn:UserName"];
         if (string.IsNullOrEmpty(name))
         {
             return Task.FromResult(AuthenticateResult.NoResult());
         }
-        var claims = (_configuration["SignIn:Permissions"] ?? "")
-            .Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+        var claims = (configuration["SignIn:Permissions"] ?? "")
+            .Split(',', StringSplitOptions.RemoveEmptyEntries)
             .Select(p => new Claim(PermissionChecker.ClaimType, p))
             .Append(new Claim(ClaimTypes.Name, name));
-        var user = new ClaimsPrincipal(new ClaimsIdentity(claims, Scheme));
-        return Task.FromResult(AuthenticateResult.Success(new AuthenticationTicket(user, Scheme)));
+        var user = new ClaimsPrincipal(new ClaimsIdentity(claims, SchemeName));
+        return Task.FromResult(AuthenticateResult.Success(new AuthenticationTicket(user, SchemeName)));
     }
 }

@@ -6,9 +6,6 @@ public interface IFireClientNodeAppService
 {
     Task<FireClientNodeDto> GetAsync(Guid id);
 
-    /// <summary>
-    /// The alarm points of one site.
-    /// </summary>
     Task<List<FireClientNodeDto>> GetListAsync(Guid clientId);
 
     Task<FireClientNodeDto> CreateAsync(CreateUpdateFireClientNodeDto input);

@@ -14,4 +14,9 @@ public class FireDbContext : DbContext
     public DbSet<FireClientNode> FireClientNodes { get; set; }
     public DbSet<FireRecord> FireRecords { get; set; }
     public DbSet<FireAlertRecord> FireAlertRecords { get; set; }
+
+    protected override void OnModelCreating(ModelBuilder modelBuilder)
+    {
+        modelBuilder.Entity<FireAlertRecord>().HasBaseType((Type?)null);
+    }
 }

@@ -6,31 +6,21 @@ using Zalvotia.Ics.Fire.Records.Dtos;
 
 namespace Zalvotia.Ics.Fire.Records;
 
-public class FireAlertRecordAppService : IFireAlertRecordAppService, ITransientDependency
+public class FireAlertRecordAppService : FireCrudAppService<FireAlertRecord, FireAlertRecordDto, CloseFireAlertRecordDto>,
+    IFireAlertRecordAppService, ITransientDependency
 {
-    private readonly FireDbContext _dbContext;
-    private readonly IMapper _mapper;
-
-    public FireAlertRecordAppService(FireDbContext dbContext, IMapper mapper)
+    public FireAlertRecordAppService(FireDbContext dbContext, IMapper mapper) : base(dbContext, mapper)
     {
-        _dbContext = dbContext;
-        _mapper = mapper;
-    }
-
-    public async Task<FireAlertRecordDto> GetAsync(Guid id)
-    {
-        return await _mapper.ProjectTo<FireAlertRecordDto>(_dbContext.FireAlertRecords.Where(r => r.Id == id)).SingleAsync();
     }
 
     public async Task<List<FireAlertRecordDto>> GetListAsync()
     {
-        var records = _dbContext.FireAlertRecords.OrderByDescending(r => r.CreationTime);
-        return await _mapper.ProjectTo<FireAlertRecordDto>(records).ToListAsync();
+        var records = DbContext.FireAlertRecords.OrderByDescending(r => r.CreationTime);
+        return await Mapper.ProjectTo<FireAlertRecordDto>(records).ToListAsync();
     }
 
     public async Task CloseAsync(CloseFireAlertRecordDto input)
     {
-        _mapper.Map(input, await _dbContext.FireAlertRecords.FindAsync(input.Id));
-        await _dbContext.SaveChangesAsync();
+        await UpdateAsync(input.Id, input);
     }
 }

@@ -6,13 +6,7 @@ public interface IFireAlertRecordAppService
 {
     Task<FireAlertRecordDto> GetAsync(Guid id);
 
-    /// <summary>
-    /// Every alarm record, newest first.
-    /// </summary>
     Task<List<FireAlertRecordDto>> GetListAsync();
 
-    /// <summary>
-    /// Saves the operator's reason, treatment and results, and whether the record is closed.
-    /// </summary>
     Task CloseAsync(CloseFireAlertRecordDto input);
 }

@@ -1,12 +1,14 @@
-// Stand-in for the framework's MVC members the Fire pages use: the data-annotation resource map,
-// application parts, the page base class and the text-area attribute.
+// Stand-in for the framework's MVC members the Fire pages use; an invalid post answers 400 with the
+// validation messages.
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
+using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp.ObjectMapping;
+using Volo.Abp.AutoMapper;
 
 namespace Volo.Abp.AspNetCore.Mvc.Localization
 {
@@ -50,16 +52,24 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.RazorPages
             .GetRequiredService(typeof(IObjectMapper<>).MakeGenericType(ObjectMapperContext!));
 
         protected NoContentResult NoContent() => new();
+
+        public override void OnPageHandlerExecuting(PageHandlerExecutingContext context)
+        {
+            if (HttpMethods.IsPost(Request.Method) && !ModelState.IsValid)
+            {
+                context.Result = BadRequest(string.Join("\n",
+                    ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage)));
+            }
+        }
     }
 }
 
 namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form
 {
-    /// <summary>Renders the property as a text area (Pages/Shared/EditorTemplates/MultilineText).</summary>
     public class TextAreaAttribute : DataTypeAttribute
     {
         public TextAreaAttribute() : base(DataType.MultilineText) { }
 
-        public int Rows { get; set; } = 2;
+        public int Rows { get; set; }
     }
 }

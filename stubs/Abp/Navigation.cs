@@ -1,5 +1,4 @@
-// Stand-in for the framework's navigation: menu contributors run by the layout
-// (Pages/Shared/_Layout.cshtml) on the main menu for the signed-in user.
+// Stand-in for the framework's navigation; the layout runs the menu contributors.
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
@@ -22,38 +21,22 @@ public static class StandardMenus
     public const string Main = "Main";
 }
 
-public class MenuConfigurationContext
+public class MenuConfigurationContext(ApplicationMenu menu, HttpContext httpContext)
 {
-    private readonly HttpContext _httpContext;
-
-    public MenuConfigurationContext(ApplicationMenu menu, HttpContext httpContext)
-    {
-        Menu = menu;
-        _httpContext = httpContext;
-    }
-
-    public ApplicationMenu Menu { get; }
+    public ApplicationMenu Menu => menu;
 
     public IStringLocalizer GetLocalizer<TResource>() =>
-        _httpContext.RequestServices.GetRequiredService<IStringLocalizer<TResource>>();
+        httpContext.RequestServices.GetRequiredService<IStringLocalizer<TResource>>();
 
-    public Task<bool> IsGrantedAsync(string name) => _httpContext.User.IsGrantedAsync(name);
+    public Task<bool> IsGrantedAsync(string name) => httpContext.User.IsGrantedAsync(name);
 }
 
-public class ApplicationMenuItem
+public class ApplicationMenuItem(string name, string displayName, string? url = null, string? icon = null)
 {
-    public ApplicationMenuItem(string name, string displayName, string? url = null, string? icon = null)
-    {
-        Name = name;
-        DisplayName = displayName;
-        Url = url;
-        Icon = icon;
-    }
-
-    public string Name { get; }
-    public string DisplayName { get; }
-    public string? Url { get; }
-    public string? Icon { get; }
+    public string Name => name;
+    public string DisplayName => displayName;
+    public string? Url => url;
+    public string? Icon => icon;
     public List<ApplicationMenuItem> Items { get; } = new();
 
     public ApplicationMenuItem AddItem(ApplicationMenuItem item)
@@ -63,7 +46,4 @@ public class ApplicationMenuItem
     }
 }
 
-public class ApplicationMenu : ApplicationMenuItem
-{
-    public ApplicationMenu(string name) : base(name, name) { }
-}
+public class ApplicationMenu(string name) : ApplicationMenuItem(name, name);

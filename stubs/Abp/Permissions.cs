@@ -1,5 +1,4 @@
-// Stand-in for the framework's permission check: a permission is granted when the signed-in user
-// holds it as a claim (see SignInHandler).
+// Stand-in for the framework's permission check: granted when the user holds it as a claim.
 using System.Security.Claims;
 
 namespace Volo.Abp.Authorization.Permissions;

@@ -1,5 +1,4 @@
-// Stand-in for the framework's virtual file system: the embedded files of the assemblies added here
-// are served by the host.
+// Stand-in for the framework's virtual file system: the host serves these embedded files.
 using Microsoft.Extensions.FileProviders;
 
 namespace Volo.Abp.VirtualFileSystem;
