@@ -20,8 +20,8 @@ public abstract class FireCrudAppService<TEntity, TEntityDto, TCreateUpdateDto> 
 
     public virtual async Task<TEntityDto> GetAsync(Guid id)
     {
-        var entity = DbContext.Set<TEntity>().Where(e => EF.Property<Guid>(e, "Id") == id);
-        return await Mapper.ProjectTo<TEntityDto>(entity).SingleAsync();
+        var query = DbContext.Set<TEntity>().Where(e => EF.Property<Guid>(e, "Id") == id);
+        return await Mapper.ProjectTo<TEntityDto>(query).SingleAsync();
     }
 
     public virtual async Task<TEntityDto> CreateAsync(TCreateUpdateDto input)

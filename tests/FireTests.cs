@@ -1,4 +1,5 @@
 using System.Text.RegularExpressions;
+using AutoMapper;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
@@ -47,6 +48,10 @@ public class FireTests
         var page = await Host(permissions).CreateClient().GetStringAsync("/Fire");
         Assert.Equal(menu, string.Join(",", Find(page.Split("message-numbers")[0], "<a href=\"[^\"]+\">([^<]+)<")));
     }
+
+    [Fact]
+    public void ObjectMapsAreValid() =>
+        Host().Services.GetRequiredService<IMapper>().ConfigurationProvider.AssertConfigurationIsValid();
 
     [Fact]
     public async Task SitesAreCreatedEditedResetAndShownOnTheDashboard()
