@@ -14,7 +14,7 @@ public class CreateModalModel : FireClientNodePageModel
 
     private readonly IFireClientNodeAppService _service;
 
-    public CreateModalModel(IFireClientAppService clientAppServer,IFireClientNodeAppService service) : base(clientAppServer)
+    public CreateModalModel(IFireClientAppService clientAppService,IFireClientNodeAppService service) : base(clientAppService)
     {
         _service = service;
     }

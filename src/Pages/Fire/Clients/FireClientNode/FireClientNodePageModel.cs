@@ -13,7 +13,7 @@ namespace Zalvotia.Ics.Fire.Web.Pages.Fire.Clients.FireClientNode;
 /// </summary>
 public abstract class FireClientNodePageModel : FirePageModel
 {
-    protected readonly IFireClientAppService ClientAppServer;
+    protected readonly IFireClientAppService ClientAppService;
 
     [HiddenInput]
     [BindProperty(SupportsGet = true)]
@@ -22,9 +22,9 @@ public abstract class FireClientNodePageModel : FirePageModel
     [BindProperty]
     public FireClientDto Client { get; set; }
 
-    public FireClientNodePageModel(IFireClientAppService clientAppServer)
+    public FireClientNodePageModel(IFireClientAppService clientAppService)
     {
-        ClientAppServer = clientAppServer;
+        ClientAppService = clientAppService;
     }
 
     /// <summary>
@@ -33,7 +33,7 @@ public abstract class FireClientNodePageModel : FirePageModel
     /// </summary>
     public virtual async Task OnGetAsync()
     {
-        Client = await ClientAppServer.GetAsync(ClientId);
+        Client = await ClientAppService.GetAsync(ClientId);
         await Task.CompletedTask;
     }
 }

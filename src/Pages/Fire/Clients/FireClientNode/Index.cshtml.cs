@@ -6,7 +6,7 @@ namespace Zalvotia.Ics.Fire.Web.Pages.Fire.Clients.FireClientNode;
 [Authorize]
 public class IndexModel : FireClientNodePageModel
 {
-    public IndexModel(IFireClientAppService clientAppServer) : base(clientAppServer)
+    public IndexModel(IFireClientAppService clientAppService) : base(clientAppService)
     {
     }
 }
