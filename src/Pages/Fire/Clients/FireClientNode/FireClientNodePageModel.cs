@@ -34,6 +34,5 @@ public abstract class FireClientNodePageModel : FirePageModel
     public virtual async Task OnGetAsync()
     {
         Client = await ClientAppService.GetAsync(ClientId);
-        await Task.CompletedTask;
     }
 }
