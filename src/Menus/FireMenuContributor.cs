@@ -19,7 +19,7 @@ public class FireMenuContributor : IMenuContributor
     private async Task ConfigureMainMenu(MenuConfigurationContext context)
     {
         var l = context.GetLocalizer<FireResource>();
-        var fireMenu = new ApplicationMenuItem("Fire"
+        var fireMenu = new ApplicationMenuItem(FireMenus.Prefix
             , l["Menu:Fire"]
             , "~/Fire"
             , icon: "fa fa-globe");
@@ -29,7 +29,7 @@ public class FireMenuContributor : IMenuContributor
         if (await context.IsGrantedAsync("Fire.FireAlertRecord"))
         {
             fireMenu.AddItem(new ApplicationMenuItem(
-                "Fire.Home",
+                FireMenus.Home,
                 l["Menu:Home"],
                 url: "/Fire/Home"));
         }
@@ -37,21 +37,21 @@ public class FireMenuContributor : IMenuContributor
         if (await context.IsGrantedAsync("Fire.FireRecord"))
         {
             fireMenu.AddItem(new ApplicationMenuItem(
-                "Fire.FireRecord",
+                FireMenus.FireRecord,
                 l["Menu:FireRecord"],
                 url: "/Fire/Records/FireRecord"));
         }
         if (await context.IsGrantedAsync("Fire.FireAlertRecord"))
         {
             fireMenu.AddItem(new ApplicationMenuItem(
-                "Fire.FireAlertRecord",
+                FireMenus.FireAlertRecord,
                 l["Menu:FireAlertRecord"],
                 url: "/Fire/Records/FireAlertRecord"));
         }
         if (await context.IsGrantedAsync("Fire.FireClient"))
         {
             fireMenu.AddItem(new ApplicationMenuItem(
-                "Fire.FireClient",
+                FireMenus.FireClient,
                 l["Menu:FireClient"],
                 url: "/Fire/Clients/FireClient"));
         }
